@@ -1,4 +1,3 @@
-using Enumeradores;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,8 +10,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Windows.Forms;
 using YT_Downloader.Estilos;
-using static Datos;
-using static Enumeradores.Accion;
+using static YT_Downloader.Datos;
 
 namespace YT_Downloader
 {
@@ -425,7 +423,6 @@ namespace YT_Downloader
             panel_Enlace.Top = gb_Formatos.Visible ? 123 : 148;
 
             tb_Titulo.Name = "tb_Titulo";
-            tb_Titulo.PlaceholderText = "Ex: Thor";
             tb_Titulo.Font = new Font("Roboto Condensed", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             tb_Titulo.TextAlign = HorizontalAlignment.Center;
             tb_Titulo.BorderStyle = BorderStyle.None;
@@ -450,7 +447,6 @@ namespace YT_Downloader
             lb_Enlace.Location = new Point(10, 98);
 
             tb_Enlace.Name = "tb_Enlace";
-            tb_Enlace.PlaceholderText = "Ex: https://www.youtube.com/watch?v=xxxxxx";
             tb_Enlace.Font = new Font("Roboto Condensed", 12f);
             tb_Enlace.BorderStyle = BorderStyle.None;
             tb_Enlace.Size = new Size(360, 20);

@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Text.Json;
-using YT_Downloader.Dependencias;
 using YT_Downloader.Estilos;
 
 namespace YT_Downloader
@@ -16,7 +15,7 @@ namespace YT_Downloader
         /// set. Otherwise the text goes to lb_Estado, and forzarSalir ends the application after
         /// the message either way.
         /// </summary>
-        private void MostrarNotificaciones(string mensaje, string titulo, MessageBoxButtons botones, MessageBoxIcon icono, bool forzarPopup, bool forzarSalir)
+        private void MostrarNotificaciones(string mensaje, string titulo, MessageBoxButtons botones, MessageBoxIcon icono, bool forzarPopup = false, bool forzarSalir = false)
         {
             // Si las notificaciones están desactivadas y queremos mostrar el popup o las notificaciones están activadas, mostramos popup
             if (!notificacionesMenuItem.Checked & forzarPopup || notificacionesMenuItem.Checked)
@@ -63,12 +62,10 @@ namespace YT_Downloader
 
             // Describimos la funcionalidad del botón
             folderBrowser.Description = Operaciones.SolicitarValorDiccionario(dictionaryMain, "SeleccionarCarpetaDownload");
-            // Usamos la descripción como título del cuadro de diálogo
-            folderBrowser.UseDescriptionForTitle = true;
             // Mostramos el botón de crear carpeta
             folderBrowser.ShowNewFolderButton = true;
             // Asignamos la carpeta donde estará inicialmente el foco
-            folderBrowser.InitialDirectory = options.DownloadFolder;
+            folderBrowser.SelectedPath = options.DownloadFolder;
 
             // Si el cuadro de diálogo se acepta...
             if (folderBrowser.ShowDialog() == DialogResult.OK)

@@ -652,7 +652,6 @@ public partial class Fr_Programa : Form
         // tb_Titulo
         //
         this.tb_Titulo.Name = "tb_Titulo";
-        this.tb_Titulo.PlaceholderText = "Ex: Thor";
         this.tb_Titulo.Font = new System.Drawing.Font("Roboto Condensed", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
         this.tb_Titulo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
         this.tb_Titulo.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -675,7 +674,6 @@ public partial class Fr_Programa : Form
         // tb_Enlace
         //
         this.tb_Enlace.Name = "tb_Enlace";
-        this.tb_Enlace.PlaceholderText = "Ex: https://www.youtube.com/watch?v=xxxxxx";
         this.tb_Enlace.Font = new System.Drawing.Font("Roboto Condensed", 12F);
         this.tb_Enlace.BorderStyle = System.Windows.Forms.BorderStyle.None;
         this.tb_Enlace.Size = new System.Drawing.Size(360, 20);

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using static YT_Downloader.Estilos;
-using static YT_Downloader.OperacionesWeb;
+using YT_Downloader.Estilos;
 
 
 namespace YT_Downloader
@@ -79,6 +79,11 @@ namespace YT_Downloader
         /// null.
         /// </summary>
         private readonly List<string> _erroresDescarga = new();
+        // Tiempo mínimo entre dos consultas de versión al analizar enlaces
+        private readonly TimeSpan _versionCheckInterval = TimeSpan.FromMinutes(10);
+        // Líneas de yt-dlp con --newline: "[download]  12.5% of ..." y "[download] Downloading item 2 of 10"
+        private static readonly Regex _regexPorcentajeDescarga = new(@"^\[download\]\s+(\d+(?:\.\d+)?)%", RegexOptions.Compiled);
+        private static readonly Regex _regexItemListaDescarga = new(@"^\[download\] Downloading (?:item|video) (\d+) of (\d+)", RegexOptions.Compiled);
 
         // Controles del formulario
         private IContainer components;
@@ -225,6 +230,26 @@ namespace YT_Downloader
             CrearEstilos();
             // Iniciando secuencia de operaciones preconfiguradas antes de mostrar interfaz
             SecuenciaInicio();
+        }
+
+        // En el primer inicio se piden los términos con un ID de sesión nuevo; al aceptarlos el ID se guarda
+        private void AsignarID()
+        {
+            if (!string.IsNullOrEmpty(options.SessionID))
+            {
+                sessionID = options.SessionID;
+                return;
+            }
+            sessionID = Guid.NewGuid().ToString();
+            using Fr_Terminos terminos = new(sessionID, Datos.token);
+            terminos.ShowDialog();
+            if (!terminos.Aceptado)
+            {
+                Application.Exit();
+                return;
+            }
+            options.SessionID = sessionID;
+            OperacionesIO.GuardarArchivoAjustes(options);
         }
 
         // Dibujar un nuevo fondo para el formulario para lograr un estilo personalizado

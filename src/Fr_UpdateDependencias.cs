@@ -290,8 +290,8 @@ namespace YT_Downloader {
                             long? totalBytes = respuesta.Content.Headers.ContentLength;
 
                             // Obtener el stream de datos
-                            await using (Stream origen = await respuesta.Content.ReadAsStreamAsync())
-                            await using (FileStream fs = new FileStream(tempfile, FileMode.Create, FileAccess.Write)) {
+                            using (Stream origen = await respuesta.Content.ReadAsStreamAsync())
+                            using (FileStream fs = new FileStream(tempfile, FileMode.Create, FileAccess.Write)) {
                                 byte[] buffer = new byte[81920];
                                 long totalLeido = 0;
                                 int leidos;

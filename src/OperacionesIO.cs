@@ -7,6 +7,8 @@ namespace YT_Downloader
         //Comprobar versión del SO
         public static void ComprobarCompatibilidadSO()
         {
+            // Mono sobre Linux (el anfitrión sustituto) informa de la versión del núcleo, no de Windows
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return;
             var version = Environment.OSVersion.Version;
             int major = version.Major;
             int minor = version.Minor;
@@ -84,6 +86,37 @@ namespace YT_Downloader
             }
 
             return loadedOptions;
+        }
+
+        //Funcion de guardado del historial de descargas
+        public static void GuardarHistorial(List<RegistroHistorial> historial)
+        {
+            try
+            {
+                File.WriteAllText(FileSource(Datos.historialFile), JsonSerializer.Serialize(historial, Datos.opcionesJson));
+            }
+            catch (Exception ex)
+            {
+                Errores.ManejarErrores(ex);
+            }
+        }
+
+        //Funcion de carga del historial de descargas; un archivo ausente o vacío es un historial vacío
+        public static List<RegistroHistorial> CargarHistorial()
+        {
+            string historialFile = FileSource(Datos.historialFile);
+            if (File.Exists(historialFile) && new FileInfo(historialFile).Length > 0)
+            {
+                try
+                {
+                    return JsonSerializer.Deserialize<List<RegistroHistorial>>(File.ReadAllText(historialFile)) ?? [];
+                }
+                catch (Exception ex)
+                {
+                    Errores.ManejarErrores(ex);
+                }
+            }
+            return [];
         }
 
         public static string FileSource(string archivo)

@@ -218,7 +218,6 @@ public partial class Fr_Programa : Form
                         tb_Titulo.BackColor = isEnabled ? Color.Gray : Color.White;
 
                         tb_Titulo.Cursor = isEnabled ? Cursors.Arrow : Cursors.Default;
-                        tb_Titulo.PlaceholderText = isEnabled ? string.Empty : "Ex: Thor";
 
                         Color newColor = isEnabled ? Color.Gray : Color.White;
                         lb_Titulo.ForeColor = newColor;
@@ -455,7 +454,7 @@ public partial class Fr_Programa : Form
         // option on; otherwise the link is treated as a single video.
         if (check_TituloReal.Checked && link.Contains("youtube", StringComparison.OrdinalIgnoreCase) && link.Contains("&list=", StringComparison.OrdinalIgnoreCase))
         {
-            result = await EjecutarYTDLP(["--flat-playlist", "--print", "%(playlist_count)s"], output: true, action: "lista", link);
+            result = await EjecutarYTDLP(["--flat-playlist", "--print", "%(playlist_count)s"], true, "lista", link);
 
             if (!string.IsNullOrEmpty(result))
             {
@@ -491,7 +490,7 @@ public partial class Fr_Programa : Form
             string pagina = ObtenerFuentesReconocidas(link);
             pagina = string.IsNullOrEmpty(pagina) ? SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceURLDesconocida") : pagina;
 
-            result = await EjecutarYTDLP(["-j", "--no-playlist"], output: true, action: "analizar", link);
+            result = await EjecutarYTDLP(["-j", "--no-playlist"], true, "analizar", link);
 
             // Si se obtiene información en el parser, se usará en lugar de "result"
             if (linkInformation.ValueKind == JsonValueKind.Object)
