@@ -282,8 +282,10 @@ namespace YT_Downloader
             ventana.ShowDialog();
         }
 
+        // Sin respuesta del servidor la versión publicada es desconocida y no hay nada que comparar
         public static void AbrirVentanaActualizacionAplicacion(string version)
         {
+            if (version == Desconocida()) return;
             using Fr_UpdateApp ventana = new(version);
             ventana.ShowDialog();
         }
