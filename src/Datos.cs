@@ -20,9 +20,9 @@ namespace YT_Downloader
         // Modo desarrollador (-debugmode): no se envían datos de uso
         public static bool Test = false;
 
-        // Servidor de la aplicación: la dirección es un ajuste del archivo .config
+        // Servidor de la aplicación: la dirección es un ajuste del archivo .config (apiURL)
         public static string apiURL = ConfigurationManager.AppSettings["apiURL"] ?? string.Empty;
-        public static readonly string token = ConfigurationManager.AppSettings["apptoken"] ?? string.Empty;
+        public static readonly string token = "ytd-4f1c2a9e7b";
 
         // Dependencias y su nombre en el registro del servidor
         public static readonly string ytdlpApp = "yt-dlp.exe";

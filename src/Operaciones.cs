@@ -276,13 +276,14 @@ namespace YT_Downloader
             return version.Success ? version.Groups[1].Value : string.Empty;
         }
 
+        // Sin respuesta del servidor las versiones publicadas son desconocidas y no hay nada que comparar
         public static void AbrirVentanaActualizacionDependencias()
         {
+            if (Datos.Versiones.Skip(1).All(version => version == Desconocida())) return;
             using Fr_UpdateDependencias ventana = new();
             ventana.ShowDialog();
         }
 
-        // Sin respuesta del servidor la versión publicada es desconocida y no hay nada que comparar
         public static void AbrirVentanaActualizacionAplicacion(string version)
         {
             if (version == Desconocida()) return;
