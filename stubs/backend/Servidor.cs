@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -236,7 +237,7 @@ public sealed class Servidor : IDisposable
                 }
                 lock (publicados)
                 {
-                    File.AppendAllText(Path.Combine(trabajo, "registro.jsonl"), anotacion.ToJsonString() + "\n");
+                    File.AppendAllText(Path.Combine(trabajo, "registro.jsonl"), anotacion.ToJsonString(new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }) + "\n");
                 }
                 return (200, new JsonObject { ["ok"] = true });
             case "diccionario":

@@ -14,6 +14,7 @@ public class Entorno : IDisposable
     public static readonly string Raiz = BuscarRaiz();
     public static readonly string Herramientas = Path.Combine(Raiz, "stubs", "herramientas", "bin");
     public static readonly string Trabajo = Path.Combine(Carpeta, "trabajo");
+    public static readonly string Explorador = Path.Combine(Raiz, "stubs", "explorer");
     private static Servidor? servidor;
 
     public static Servidor Servidor => servidor ??= new Servidor(0, Herramientas, Trabajo, typeof(Datos).Assembly.Location);
@@ -26,6 +27,10 @@ public class Entorno : IDisposable
         }
         if (Directory.Exists(Descargas)) Directory.Delete(Descargas, true);
         Environment.SetEnvironmentVariable("EXPLORER_LOG", OperacionesIO.FileSource("explorer.log"));
+        if (!Environment.GetEnvironmentVariable("PATH")!.Contains(Explorador))
+        {
+            Environment.SetEnvironmentVariable("PATH", Explorador + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
         Datos.apiURL = Servidor.ApiUrl;
         Datos.Test = false;
         Datos.GenerarDiccionarioBase();
@@ -50,6 +55,16 @@ public class Entorno : IDisposable
         {
             File.Copy(Path.Combine(Herramientas, archivo), OperacionesIO.FileSource(archivo), true);
         }
+    }
+
+    // La ventana principal de un usuario que ya aceptó los términos y tiene las herramientas, lista para usarse
+    public static Fr_Programa AbrirPrograma()
+    {
+        AjustesDeUsuario();
+        InstalarHerramientas();
+        Fr_Programa programa = Ui.Abrir(() => new Fr_Programa());
+        Ui.Esperar(() => Campo<string>(programa, "sessionID").Length > 0);
+        return programa;
     }
 
     // Ajustes de un usuario que ya aceptó los términos, con las notificaciones en la línea de estado

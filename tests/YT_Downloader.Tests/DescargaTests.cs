@@ -1,0 +1,143 @@
+using System.Text.Json;
+
+namespace YT_Downloader.Tests;
+
+// Analizar y descargar desde la ventana principal con el servidor sustituto y las herramientas instaladas
+public class DescargaTests : Entorno
+{
+    private static string Texto(string clave) => Operaciones.SolicitarValorDiccionario(Operaciones.DevolverDiccionarioMain(), clave);
+
+    private static void Analizar(Fr_Programa programa, string titulo, string enlace)
+    {
+        Ui.Ejecutar(() =>
+        {
+            Campo<TextBox>(programa, "tb_Titulo").Text = titulo;
+            Campo<TextBox>(programa, "tb_Enlace").Text = enlace;
+            Campo<Button>(programa, "bt_Analizar").PerformClick();
+        });
+    }
+
+    private static string Informacion(Fr_Programa programa) => Ui.Ejecutar(() => Campo<RichTextBox>(programa, "richtb_Informacion2").Text);
+
+    private static string Estado(Fr_Programa programa) => Ui.Ejecutar(() => Campo<Label>(programa, "lb_Estado").Text);
+
+    [Fact]
+    public void AnalizarUnEnlaceMuestraFuenteTamanoYTituloYLoAnotaConLaSesion()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        Analizar(programa, "Mi clip", Servidor.Url + "media/clip.webm");
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+
+        string informacion = Informacion(programa);
+        Assert.Contains($"{Texto("DatosEnlaceFuente")}: {Texto("DatosEnlaceURLDesconocida")}", informacion);
+        Assert.Contains($"{Texto("DatosEnlaceTamano")}: {Texto("DatosEnlaceTamanoDesconocido")}", informacion);
+        Assert.Contains("clip", informacion);
+        Assert.Contains("\"operation\":\"insert_link\",\"link\":\"" + Servidor.Url + "media/clip.webm\",\"title\":\"clip\",\"session_id\":\"sesion-de-prueba\"", Registro);
+    }
+
+    [Fact]
+    public void UnEnlaceNoValidoOQueYtDlpNoLeeDaSuAviso()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        Analizar(programa, "Mi clip", "no es un enlace");
+        Ui.Esperar(() => Estado(programa).EndsWith(Texto("MensajesNotificacion2")));
+
+        Analizar(programa, "Mi clip", Servidor.Url + "media/clip.webm");
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+        Analizar(programa, "Mi clip", Servidor.Url + "no/existe.webm");
+        Ui.Esperar(() => Informacion(programa).Contains(Texto("DatosEnlaceSinCompatibilidad")), 120);
+        Assert.Contains("\"title\":\"Enlace NO válido\"", Registro);
+        Assert.False(Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").Enabled));
+    }
+
+    [Fact]
+    public void DescargarGuardaElArchivoConSuNombreYUnaSegundaVezAvisaDeQueYaExiste()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        Ui.Ejecutar(() => Campo<CheckBox>(programa, "check_Trailer").Checked = true);
+        Analizar(programa, "Mi clip", Servidor.Url + "media/clip.webm");
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+        Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
+        Ui.Esperar(() => Estado(programa).EndsWith(Texto("DescargaExito")), 120);
+
+        Assert.True(File.Exists(Path.Combine(Descargas, "Mi clip-trailer.mp4")));
+        Assert.Equal(Color.Orange, Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").BackColor));
+        Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
+        Ui.Esperar(() => Estado(programa).EndsWith(Texto("ArchivoYaExiste")));
+    }
+
+    [Fact]
+    public void UnaListaConTituloRealPreguntaMuestraElTotalYDescargaCadaVideoEnLaCarpetaDeLaLista()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        Ui.Ejecutar(() => Campo<CheckBox>(programa, "check_TituloReal").Checked = true);
+        Analizar(programa, string.Empty, Servidor.Url + "youtube/lista?v=1&list=PL1");
+        Form pregunta = Ui.EsperarMensaje();
+        Assert.Equal($"{Texto("MensajesNotificacion3")} 2 {Texto("MensajesNotificacion3b")}", Ui.TextoMensaje(pregunta));
+        Ui.Ejecutar(() => pregunta.DialogResult = DialogResult.Yes);
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+        Assert.Contains($"{Texto("DatosEnlaceTotalVideo")}: 2", Informacion(programa));
+
+        Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
+        Ui.Esperar(() => Estado(programa).Length > 0 && Campo<Panel>(programa, "gb_Progreso").Visible == false, 180);
+        string lista = Assert.Single(Directory.GetDirectories(Descargas, "Lista *"));
+        Assert.Equal(["Clip dos.mp4", "Clip uno.mp4"], Directory.GetFiles(lista).Select(Path.GetFileName).OrderBy(n => n));
+    }
+
+    [Fact]
+    public void LaRutaDelArchivoSigueLasOpcionesDeTituloTrailerCarpetaYFormato()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        string carpeta = OperacionesIO.CargarArchivoAjustes().DownloadFolder;
+        string Archivo() => Ui.Ejecutar(() =>
+        {
+            Llamar(programa, "PrepararArchivoGuardar");
+            return Campo<string>(programa, "fileSaveName");
+        });
+        Ui.Ejecutar(() =>
+        {
+            Campo<TextBox>(programa, "tb_Titulo").Text = "Alien: el octavo?";
+            Campo<CheckBox>(programa, "check_Trailer").Checked = true;
+            Campo<CheckBox>(programa, "check_Carpeta").Checked = true;
+            Campo<RadioButton>(programa, "radio_MKV").Checked = true;
+        });
+        Assert.Equal($"{carpeta}\\Alien el octavo\\Alien el octavo-trailer.mkv", Archivo());
+
+        Ui.Ejecutar(() =>
+        {
+            Campo<CheckBox>(programa, "check_Carpeta").Checked = false;
+            Campo<CheckBox>(programa, "check_TituloReal").Checked = true;
+            Campo<RadioButton>(programa, "radio_MP3").Checked = true;
+        });
+        Assert.Equal($"{carpeta}\\.mp3", Archivo());
+        Assert.Equal(["-x", "--audio-format", "mp3"], Ui.Ejecutar(() => (List<string>)Llamar(programa, "PrepararRemux")!));
+        Assert.Equal("--remux-video webm", Ui.Ejecutar(() =>
+        {
+            Campo<RadioButton>(programa, "radio_WEBM").Checked = true;
+            return string.Join(" ", (List<string>)Llamar(programa, "PrepararRemux")!);
+        }));
+    }
+
+    [Fact]
+    public void LasLineasDeYtDlpMuevenLaBarraPorSusFases()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        (string fase, int valor, ProgressBarStyle estilo) Linea(string linea) => Ui.Ejecutar(() =>
+        {
+            Llamar(programa, "ProcesarLineaProgreso", linea);
+            ProgressBar barra = Campo<ProgressBar>(programa, "pb_Descarga");
+            return (Campo<Label>(programa, "lb_DescargaFase").Text, barra.Value, barra.Style);
+        });
+        string descargando = Texto("DescargaFaseDescargando");
+
+        Linea("[download] Downloading item 2 of 3");
+        Linea("[download] Destination: a.f137.mp4");
+        Assert.Equal(($"2/3 · {descargando} 42%", 42, ProgressBarStyle.Continuous), Linea("[download]  42.7% of 1.00MiB at 1.00MiB/s ETA 00:01"));
+        Linea("[download] Destination: a.f251.webm");
+        Assert.Equal(($"2/3 · {descargando} (2) 100%", 100, ProgressBarStyle.Continuous), Linea("[download] 100% of 1.00MiB"));
+        Assert.Equal(($"2/3 · {Texto("DescargaFaseUniendo")}", 100, ProgressBarStyle.Marquee), Linea("[Merger] Merging formats into \"a.mkv\""));
+        Assert.Equal("2/3 · " + Texto("DescargaFaseFinalizando"), Linea("[ffmpeg] Fixing").fase);
+        Linea("[download] Downloading item 1 of 1");
+        Assert.Equal($"{descargando} 5%", Linea("[download]   5.0% of 2MiB").fase);
+    }
+}
