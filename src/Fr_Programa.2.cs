@@ -296,9 +296,8 @@ namespace YT_Downloader
             compatibilidadesMenuItem.Click += new EventHandler(this.Opciones);
             historialDeDescargasMenuItem.Name = "historialDeDescargasMenuItem";
             historialDeDescargasMenuItem.Text = "Historial de Descargas";
-            // This item is disabled and has no Click handler.
-            historialDeDescargasMenuItem.Enabled = false;
             historialDeDescargasMenuItem.Size = new Size(208, 22);
+            historialDeDescargasMenuItem.Click += new EventHandler(this.Opciones);
             buscarActualizacionesMenuItem.Name = "buscarActualizacionesMenuItem";
             buscarActualizacionesMenuItem.Text = "Buscar Actualizaciones";
             buscarActualizacionesMenuItem.Image = Properties.Resources.updatemenuicon;

@@ -40,6 +40,7 @@ namespace YT_Downloader
             MostrarPanelProgreso(true);
             await EjecutarYTDLP(argumentosDescarga, false, "descarga", link);
             MostrarPanelProgreso(false);
+            RegistrarHistorial(File.Exists(fileSaveName));
             // Success is decided by whether fileSaveName exists after yt-dlp finishes, not by the
             // process result.
             if (File.Exists(fileSaveName))
@@ -60,6 +61,24 @@ namespace YT_Downloader
             {
                 ModifyDownloadButton("Listo");
             }
+        }
+
+        // Añade la descarga al historial; una lista se anota con el título con el que se envía al servidor
+        private void RegistrarHistorial(bool exito)
+        {
+            string plataforma = Operaciones.ObtenerFuentesReconocidas(link);
+            List<RegistroHistorial> historial = OperacionesIO.CargarHistorial();
+            historial.Add(new RegistroHistorial
+            {
+                Titulo = videoList ? "Lista de videos" : linkTitleToShow,
+                Plataforma = string.IsNullOrEmpty(plataforma) ? Operaciones.SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceURLDesconocida") : plataforma,
+                Enlace = link,
+                Formato = DevolverExtensionChecked().TrimStart('.').ToUpperInvariant(),
+                Tamano = exito ? new FileInfo(fileSaveName).Length : 0,
+                Exito = exito,
+                RutaArchivo = fileSaveName
+            });
+            OperacionesIO.GuardarHistorial(historial);
         }
 
         private string ObtenerRutaCarpeta(string nombreArchivo)

@@ -536,7 +536,6 @@ public partial class Fr_Programa : Form
         // 
         this.historialDeDescargasMenuItem.Name = "historialDeDescargasMenuItem";
         this.historialDeDescargasMenuItem.Text = "Historial de Descargas";
-        this.historialDeDescargasMenuItem.Enabled = false;
         this.historialDeDescargasMenuItem.Size = new System.Drawing.Size(208, 22);
         // 
         // buscarActualizacionesMenuItem

@@ -292,6 +292,11 @@ public partial class Fr_Programa : Form
                         fr_Compatibilidades.ShowDialog();
                         break;
 
+                    case nameof(historialDeDescargasMenuItem):
+                        Fr_Historial fr_Historial = new();
+                        fr_Historial.ShowDialog();
+                        break;
+
                     case nameof(buscarActualizacionesMenuItem):
                         Versiones = await SolicitarVersiones();
                         AbrirVentanaActualizacionAplicacion(Versiones[0]);

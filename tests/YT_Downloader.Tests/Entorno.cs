@@ -19,8 +19,12 @@ public class Entorno : IDisposable
 
     public static Servidor Servidor => servidor ??= new Servidor(0, Herramientas, Trabajo, typeof(Datos).Assembly.Location);
 
+    public static readonly string AjustesServidor = Path.Combine(Carpeta, "datos", "servidor.json");
+
     public Entorno()
     {
+        // El servidor sustituto vuelve a publicar la versión propia de la aplicación
+        File.Copy(Path.Combine(Raiz, "stubs", "backend", "datos", "servidor.json"), AjustesServidor, true);
         foreach (string archivo in new[] { Datos.configFile, Datos.languageFile, Datos.historialFile, "errores.log", Datos.ytdlpApp, Datos.ffmpegApp, Datos.ytUpdaterApp, "YT-Updater.log", "explorer.log" })
         {
             File.Delete(OperacionesIO.FileSource(archivo));
@@ -109,11 +113,15 @@ public static class Ui
         using ManualResetEventSlim listo = new();
         Thread hilo = new(() =>
         {
+            // Una excepción en un manejador de una ventana ya cerrada no debe dejar abierto el cuadro de error
+            Application.ThreadException += (s, e) => Excepciones.Add(e.Exception);
             control = new Control();
             control.CreateControl();
             listo.Set();
             while (true)
             {
+                // Al terminar un bucle Mono quita el contexto de sincronización del hilo
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Application.Run();
             }
         });
@@ -123,6 +131,8 @@ public static class Ui
         listo.Wait();
         return control!;
     }
+
+    public static readonly List<Exception> Excepciones = [];
 
     public static T Ejecutar<T>(Func<T> accion) => (T)marshal.Invoke(accion);
 
@@ -145,7 +155,7 @@ public static class Ui
         DateTime limite = DateTime.Now.AddSeconds(segundos);
         while (!Ejecutar(condicion))
         {
-            if (DateTime.Now > limite) throw new TimeoutException("La condición no se cumplió a tiempo");
+            if (DateTime.Now > limite) throw new TimeoutException("La condición no se cumplió a tiempo. " + string.Join(" | ", Excepciones));
             Thread.Sleep(100);
         }
     }
@@ -177,14 +187,24 @@ public static class Ui
         return texto;
     }
 
+    // Cierra todas las ventanas, también las que abran después los manejadores que siguen en marcha
     public static void CerrarTodo()
     {
-        Ejecutar(() =>
+        DateTime calma = DateTime.Now.AddMilliseconds(500), limite = DateTime.Now.AddSeconds(30);
+        while (DateTime.Now < calma && DateTime.Now < limite)
         {
-            foreach (Form ventana in Application.OpenForms.Cast<Form>().Reverse().ToList())
+            if (Ventanas().Count > 0)
             {
-                ventana.Close();
+                Ejecutar(() =>
+                {
+                    foreach (Form ventana in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    {
+                        ventana.Close();
+                    }
+                });
+                calma = DateTime.Now.AddMilliseconds(500);
             }
-        });
+            Thread.Sleep(50);
+        }
     }
 }
