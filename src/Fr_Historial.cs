@@ -52,6 +52,8 @@ namespace YT_Downloader
             this.Text = $"{Datos.appName} {Datos.appVersion} - {diccionarioHistorial["Fr_Historial"]}";
 
             AplicarIdioma();
+            // Las filas existen cuando termina el enlace de datos, no al asignar DataSource antes de mostrar la ventana
+            data_Historial.DataBindingComplete += (s, e) => ColorearEstados();
             CargarHistorial();
         }
 

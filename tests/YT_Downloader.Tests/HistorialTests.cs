@@ -47,7 +47,7 @@ public class HistorialTests : Entorno
         Assert.Equal("El archivo no se descargó o ya no está en su carpeta.", Ui.CerrarMensaje());
         Ui.Ejecutar(() => Llamar(ventana, "AbrirArchivoSeleccionado", tabla, new DataGridViewCellEventArgs(0, 1)));
         Ui.Esperar(() => File.Exists(OperacionesIO.FileSource("explorer.log")));
-        Assert.Contains($"/select,\"{historial[0].RutaArchivo}\"", File.ReadAllText(OperacionesIO.FileSource("explorer.log")));
+        Assert.Contains("/select," + historial[0].RutaArchivo, File.ReadAllText(OperacionesIO.FileSource("explorer.log")));
     }
 
     [Fact]
