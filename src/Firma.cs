@@ -18,7 +18,8 @@ namespace YT_Downloader
                 byte[] registro = Encoding.UTF8.GetBytes($"{archivo}\n{hash}\n{enlace}");
                 return rsa.VerifyData(registro, CryptoConfig.MapNameToOID("SHA256"), Convert.FromBase64String(firma));
             }
-            catch (FormatException)
+            // Una firma vacía, que no es Base64 o de otra longitud no verifica (Mono lanza al leerla)
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException || ex is IndexOutOfRangeException)
             {
                 return false;
             }

@@ -36,6 +36,17 @@ public class DescargaTests : Entorno
     }
 
     [Fact]
+    public void EnModoDesarrolladorAnalizarNoEnviaNadaAlServidor()
+    {
+        Fr_Programa programa = AbrirPrograma();
+        Datos.Test = true;
+        string antes = Registro;
+        Analizar(programa, "Mi clip", Servidor.Url + "media/clip.webm");
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+        Assert.Equal(antes, Registro);
+    }
+
+    [Fact]
     public void UnEnlaceNoValidoOQueYtDlpNoLeeDaSuAviso()
     {
         Fr_Programa programa = AbrirPrograma();

@@ -84,6 +84,7 @@ public class ReglasTests : Entorno
         Assert.False(Firma.Verificar("ffmpegDat", "abc123", "http://127.0.0.1/archivos/yt-dlp.exe", firma));
         Assert.False(Firma.Verificar("ytdlpDat", "abc123", "http://127.0.0.1/archivos/yt-dlp.exe", ""));
         Assert.False(Firma.Verificar("ytdlpDat", "abc123", "http://127.0.0.1/archivos/yt-dlp.exe", "no es base64"));
+        Assert.False(Firma.Verificar("ytdlpDat", "abc123", "http://127.0.0.1/archivos/yt-dlp.exe", "AAAA"));
     }
 
     [Fact]
