@@ -84,6 +84,11 @@ public class Entorno : IDisposable
         return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(objeto);
     }
 
+    public static void Asignar(object objeto, string nombre, object? valor)
+    {
+        objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.SetValue(objeto, valor);
+    }
+
     public static object? Llamar(object objeto, string metodo, params object?[] argumentos)
     {
         return objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(objeto, argumentos);

@@ -23,7 +23,7 @@ public class HistorialTests : Entorno
         Ui.Esperar(() => OperacionesIO.CargarHistorial().Count == 1, 120);
         Ui.Ejecutar(() =>
         {
-            programa.GetType().GetField("link", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(programa, Servidor.Url + "no/existe.webm");
+            Asignar(programa, "link", Servidor.Url + "no/existe.webm");
             Campo<RadioButton>(programa, "radio_MKV").Checked = true;
             Llamar(programa, "PrepararArchivoGuardar");
             Campo<Button>(programa, "bt_Descargar").PerformClick();

@@ -115,7 +115,7 @@ public class VentanasTests : Entorno
         Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
         Assert.DoesNotContain(Ui.Ventanas(), f => f is Fr_UpdateApp);
 
-        Ui.Ejecutar(() => programa.GetType().GetField("_lastVersionCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(programa, DateTime.MinValue));
+        Ui.Ejecutar(() => Asignar(programa, "_lastVersionCheck", DateTime.MinValue));
         Analizar();
         Fr_UpdateApp ventana = Ui.EsperarVentana<Fr_UpdateApp>();
         Assert.Equal("v4.41.0", Ui.Ejecutar(() => Campo<Label>(ventana, "lb_VersionDisponible").Text));
