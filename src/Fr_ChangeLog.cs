@@ -122,7 +122,7 @@ public partial class Fr_ChangeLog : Form
             // Sección "- NUEVAS FUNCIONALIDADES:", "- CORRECCIÓN DE ERRORES:", "- MEJORAS TÉCNICAS:", etc.
             else if (line.StartsWith("- "))
             {
-                using Font spacingFont = new Font(Datos.RobotoCondensedBold9.FontFamily, 3);
+                Font spacingFont = new Font(Datos.RobotoCondensedBold9.FontFamily, 3);
                 rtb.SelectionIndent = 16;
                 rtb.SelectionRightIndent = 12;
                 // A 3-point newline adds a small gap above the section, smaller than a full blank
@@ -135,7 +135,7 @@ public partial class Fr_ChangeLog : Form
             // Viñeta de detalle: "· Descripción"
             else if (line.StartsWith("·"))
             {
-                using Font spacingFont = new Font(Datos.RobotoCondensedRegular8.FontFamily, 2);
+                Font spacingFont = new Font(Datos.RobotoCondensedRegular8.FontFamily, 2);
                 rtb.SelectionIndent = 26;
                 rtb.SelectionRightIndent = 12;
                 Insertar(rtb, "\n", spacingFont, ColorTranslator.FromHtml("#4a6078"));
