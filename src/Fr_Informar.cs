@@ -159,9 +159,9 @@ namespace YT_Downloader
                 // Disabled boxes were cleared by ConfigurarCampo, so an unused field arrives here
                 // empty and is sent as "No procede".
                 string enlace = !string.IsNullOrEmpty(tb_Enlace.Text) ? tb_Enlace.Text : "No procede";
-                // "ND" is sent whenever the compatibility group is disabled, so only type 0
+                // "ND" is sent whenever the compatibility buttons are disabled, so only type 0
                 // reports carry SI or NO.
-                string compatible = gb_Compatible.Enabled ? rb_CompatibleSi.Checked ? "SI" : "NO" : "ND";
+                string compatible = rb_CompatibleSi.Enabled ? rb_CompatibleSi.Checked ? "SI" : "NO" : "ND";
                 string detalle = !string.IsNullOrEmpty(tb_Detalle.Text) ? tb_Detalle.Text : "No procede";
 
                 if (await OperacionesAPI.InsertarDatos(new FormUrlEncodedContent(new[]

@@ -40,10 +40,11 @@ namespace YT_Downloader
             MostrarPanelProgreso(true);
             await EjecutarYTDLP(argumentosDescarga, false, "descarga", link);
             MostrarPanelProgreso(false);
-            RegistrarHistorial(File.Exists(fileSaveName));
-            // Success is decided by whether fileSaveName exists after yt-dlp finishes, not by the
-            // process result.
-            if (File.Exists(fileSaveName))
+            // A single video succeeds when fileSaveName exists after yt-dlp finishes; a list, which
+            // writes many files, when yt-dlp reported no ERROR: line.
+            bool exito = videoList ? _erroresDescarga.Count == 0 : File.Exists(fileSaveName);
+            RegistrarHistorial(exito);
+            if (exito)
             {
                 MostrarNotificaciones(Operaciones.SolicitarValorDiccionario(dictionaryMain, "DescargaExito"), Operaciones.SolicitarValorDiccionario(dictionaryMain, "DescargaFinalizada"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -74,7 +75,7 @@ namespace YT_Downloader
                 Plataforma = string.IsNullOrEmpty(plataforma) ? Operaciones.SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceURLDesconocida") : plataforma,
                 Enlace = link,
                 Formato = DevolverExtensionChecked().TrimStart('.').ToUpperInvariant(),
-                Tamano = exito ? new FileInfo(fileSaveName).Length : 0,
+                Tamano = exito && !videoList ? new FileInfo(fileSaveName).Length : 0,
                 Exito = exito,
                 RutaArchivo = fileSaveName
             });

@@ -309,12 +309,12 @@ namespace YT_Downloader
 
         #region Procesos
 
-        // Une los argumentos en una línea de órdenes; los que llevan espacios o comillas van entre comillas
+        // Une los argumentos en una línea de órdenes; los que llevan espacios, comillas o barras van entre comillas
         private static string CrearArgumentos(List<string> argumentos)
         {
             return string.Join(" ", argumentos.Select(argumento =>
             {
-                if (argumento.Length > 0 && argumento.IndexOfAny([' ', '\t', '"']) < 0) return argumento;
+                if (argumento.Length > 0 && argumento.IndexOfAny([' ', '\t', '"', '\\']) < 0) return argumento;
                 StringBuilder citado = new("\"");
                 int barras = 0;
                 foreach (char letra in argumento)

@@ -154,10 +154,12 @@ public sealed class Servidor : IDisposable
             }
             else if (ruta.StartsWith("/youtube/"))
             {
-                // Una lista de reproducción: un canal RSS con dos vídeos, que el yt-dlp de Debian lee como lista
+                // Una lista de reproducción: un canal RSS con dos vídeos, que el yt-dlp de Debian lee como lista;
+                // en /youtube/rota sus vídeos apuntan a archivos que no existen
+                string medio = ruta == "/youtube/rota" ? "media/falta.webm" : "media/clip.webm";
                 string rss = $"<?xml version=\"1.0\" encoding=\"UTF-8\"?><rss version=\"2.0\"><channel><title>Lista de prueba</title>"
-                    + $"<item><title>Clip uno</title><enclosure url=\"{Url}media/clip.webm?n=1\" type=\"video/webm\"/></item>"
-                    + $"<item><title>Clip dos</title><enclosure url=\"{Url}media/clip.webm?n=2\" type=\"video/webm\"/></item></channel></rss>";
+                    + $"<item><title>Clip uno</title><enclosure url=\"{Url}{medio}?n=1\" type=\"video/webm\"/></item>"
+                    + $"<item><title>Clip dos</title><enclosure url=\"{Url}{medio}?n=2\" type=\"video/webm\"/></item></channel></rss>";
                 Enviar(respuesta, 200, "application/rss+xml", Encoding.UTF8.GetBytes(rss));
             }
             else

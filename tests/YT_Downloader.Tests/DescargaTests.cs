@@ -65,13 +65,13 @@ public class DescargaTests : Entorno
     public void DescargarGuardaElArchivoConSuNombreYUnaSegundaVezAvisaDeQueYaExiste()
     {
         Fr_Programa programa = AbrirPrograma();
-        Ui.Ejecutar(() => Campo<CheckBox>(programa, "check_Trailer").Checked = true);
-        Analizar(programa, "Mi clip", Servidor.Url + "media/clip.webm");
+        Ui.Ejecutar(() => Campo<CheckBox>(programa, "check_Trailer").Checked = Campo<CheckBox>(programa, "check_Carpeta").Checked = true);
+        Analizar(programa, "Clip", Servidor.Url + "media/clip.webm");
         Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
         Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
         Ui.Esperar(() => Estado(programa).EndsWith(Texto("DescargaExito")), 120);
 
-        Assert.True(File.Exists(Path.Combine(Descargas, "Mi clip-trailer.mp4")));
+        Assert.True(File.Exists(Path.Combine(Descargas, "Clip", "Clip-trailer.mp4")));
         Assert.Equal(Color.Orange, Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").BackColor));
         Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
         Ui.Esperar(() => Estado(programa).EndsWith(Texto("ArchivoYaExiste")));
@@ -90,9 +90,18 @@ public class DescargaTests : Entorno
         Assert.Contains($"{Texto("DatosEnlaceTotalVideo")}: 2", Informacion(programa));
 
         Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
-        Ui.Esperar(() => Estado(programa).Length > 0 && Campo<Panel>(programa, "gb_Progreso").Visible == false, 180);
+        Ui.Esperar(() => Estado(programa).EndsWith(Texto("DescargaExito")), 180);
         string lista = Assert.Single(Directory.GetDirectories(Descargas, "Lista *"));
         Assert.Equal(["Clip dos.mp4", "Clip uno.mp4"], Directory.GetFiles(lista).Select(Path.GetFileName).OrderBy(n => n));
+
+        // Una lista cuyos vídeos no se pueden descargar acaba con el aviso de error
+        Ui.Ejecutar(() =>
+        {
+            Asignar(programa, "link", Servidor.Url + "youtube/rota?v=1&list=PL2");
+            Campo<Button>(programa, "bt_Descargar").PerformClick();
+        });
+        Ui.Esperar(() => Estado(programa).EndsWith(Texto("ArchivoNoDescargado")), 180);
+        Assert.Equal([(true, 0L), (false, 0L)], OperacionesIO.CargarHistorial().Select(r => (r.Exito, r.Tamano)));
     }
 
     [Fact]

@@ -62,6 +62,19 @@ public class VentanasTests : Entorno
         Ui.Lanzar(Campo<Button>(ventana, "bt_Enviar").PerformClick);
         Assert.Equal("Informe enviado. ¡Gracias por tu ayuda!", Ui.CerrarMensaje());
         Assert.Contains("\"operation\":\"enviarInforme\",\"session_id\":\"sesion-de-prueba\",\"type\":\"0\",\"link\":\"https://vimeo.com/123\",\"compatible\":\"SI\",\"details\":\"No procede\"", Registro);
+
+        // Solo el tipo 0 lleva la compatibilidad; los demás envían ND
+        Fr_Informar anterior = ventana;
+        Ui.Lanzar(Campo<ToolStripMenuItem>(programa, "informarDeUnErrorMenuItem").PerformClick);
+        ventana = (Fr_Informar)Ui.EsperarVentana(f => f is Fr_Informar && f != anterior);
+        Ui.Ejecutar(() =>
+        {
+            Campo<ComboBox>(ventana, "cb_TipoError").SelectedIndex = 1;
+            Campo<TextBox>(ventana, "tb_Enlace").Text = "https://vimeo.com/456";
+        });
+        Ui.Lanzar(Campo<Button>(ventana, "bt_Enviar").PerformClick);
+        Assert.Equal("Informe enviado. ¡Gracias por tu ayuda!", Ui.CerrarMensaje());
+        Assert.Contains("\"type\":\"1\",\"link\":\"https://vimeo.com/456\",\"compatible\":\"ND\"", Registro.Trim().Split('\n').Last());
     }
 
     [Fact]
