@@ -14,10 +14,11 @@ public class VentanasTests : Entorno
         File.WriteAllText(AjustesServidor, ajustes.ToJsonString());
     }
 
-    private static T Abrir<T>(Fr_Programa programa, string menu) where T : Form
+    // Abre la ventana desde su menú; con anterior, espera otra que no sea esa (que puede seguir cerrándose)
+    private static T Abrir<T>(Fr_Programa programa, string menu, Form? anterior = null) where T : Form
     {
         Ui.Lanzar(Campo<ToolStripMenuItem>(programa, menu).PerformClick);
-        return Ui.EsperarVentana<T>();
+        return (T)Ui.EsperarVentana(f => f is T && f != anterior);
     }
 
     [Fact]
@@ -64,9 +65,7 @@ public class VentanasTests : Entorno
         Assert.Contains("\"operation\":\"enviarInforme\",\"session_id\":\"sesion-de-prueba\",\"type\":\"0\",\"link\":\"https://vimeo.com/123\",\"compatible\":\"SI\",\"details\":\"No procede\"", Registro);
 
         // Solo el tipo 0 lleva la compatibilidad; los demás envían ND
-        Fr_Informar anterior = ventana;
-        Ui.Lanzar(Campo<ToolStripMenuItem>(programa, "informarDeUnErrorMenuItem").PerformClick);
-        ventana = (Fr_Informar)Ui.EsperarVentana(f => f is Fr_Informar && f != anterior);
+        ventana = Abrir<Fr_Informar>(programa, "informarDeUnErrorMenuItem", ventana);
         Ui.Ejecutar(() =>
         {
             Campo<ComboBox>(ventana, "cb_TipoError").SelectedIndex = 1;
