@@ -32,7 +32,7 @@ public class DescargaTests : Entorno
         Assert.Contains($"{Texto("DatosEnlaceFuente")}: {Texto("DatosEnlaceURLDesconocida")}", informacion);
         Assert.Contains($"{Texto("DatosEnlaceTamano")}: {Texto("DatosEnlaceTamanoDesconocido")}", informacion);
         Assert.Contains("clip", informacion);
-        Assert.Contains("\"operation\":\"insert_link\",\"link\":\"" + Servidor.Url + "media/clip.webm\",\"title\":\"clip\",\"session_id\":\"sesion-de-prueba\"", Registro);
+        Ui.Esperar(() => Registro.Contains("\"operation\":\"insert_link\",\"link\":\"" + Servidor.Url + "media/clip.webm\",\"title\":\"clip\",\"session_id\":\"sesion-de-prueba\""));
     }
 
     [Fact]
@@ -57,7 +57,8 @@ public class DescargaTests : Entorno
         Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
         Analizar(programa, "Mi clip", Servidor.Url + "no/existe.webm");
         Ui.Esperar(() => Informacion(programa).Contains(Texto("DatosEnlaceSinCompatibilidad")), 120);
-        Assert.Contains("\"title\":\"Enlace NO válido\"", Registro);
+        // El programa envía el registro sin esperarlo, después de mostrar el aviso
+        Ui.Esperar(() => Registro.Contains("\"title\":\"Enlace NO válido\""));
         Assert.False(Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").Enabled));
     }
 
