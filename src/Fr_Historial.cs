@@ -226,7 +226,7 @@ namespace YT_Downloader
                 ProcessStartInfo psi = new("explorer.exe", $"/select,\"{registro.RutaArchivo}\"")
                 { UseShellExecute = true };
 
-                Process.Start(psi);
+                Process.Start(psi)?.Dispose();
             }
             catch (Exception ex)
             {

@@ -195,7 +195,8 @@ namespace YT_Downloader
                         // Por seguridad borro el archivo de la aplicación ytdlp para evitar posibles infecciones y mostrar un error para que se descargue/actualice la app de ytdlp.
                         File.Delete(rutaYTDLP);
                         MostrarNotificaciones(Operaciones.SolicitarValorDiccionario(dictionaryMain, "hashYtdlpNoCoincide").Replace("{Datos.ytdlpApp}", Datos.ytdlpApp), Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorYtdlp"), MessageBoxButtons.OK, MessageBoxIcon.Error, true);
-                        new Fr_UpdateDependencias().ShowDialog();
+                        using Fr_UpdateDependencias dependencias = new();
+                        dependencias.ShowDialog();
                         return string.Empty;
                     }
                     // Both cache fields are set only after a successful check, so a failed check
@@ -216,8 +217,10 @@ namespace YT_Downloader
                         // yt-dlp a veces emite más de una línea JSON cuando usa --print json. Tomo la primera línea completa.
                         string linea = output.Split(['\r', '\n'], StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? output;
                         // linkInformation is a JsonElement that belongs to _linkDocument, so the
-                        // old document is disposed only when it is about to be replaced.
+                        // old document is disposed only when it is about to be replaced, and
+                        // linkInformation is cleared with it in case the new line does not parse.
                         _linkDocument?.Dispose();
+                        linkInformation = default;
                         _linkDocument = JsonDocument.Parse(linea);
                         linkInformation = _linkDocument.RootElement;
                     }
@@ -361,8 +364,9 @@ namespace YT_Downloader
                 MostrarNotificaciones(Operaciones.SolicitarValorDiccionario(dictionaryMain, "BotonNoReconocido"), Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorAplicacion"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Spaces become '+' for the query string, so "Blade Runner" becomes "Blade+Runner".
-            string nombreURL = tb_Titulo.Text.Replace(' ', '+');
+            // The title is URL-encoded for the query string: spaces become '+', so "Blade Runner"
+            // becomes "Blade+Runner", and characters such as '&', '#' or '+' are escaped.
+            string nombreURL = System.Net.WebUtility.UrlEncode(tb_Titulo.Text);
             if (busqueda.Contains("youtube") && check_Trailer.Checked)
             {
                 nombreURL += "+Trailer+Español";

@@ -827,7 +827,7 @@ public partial class Fr_Programa : Form
         this.lb_Desplegar3.Text = "▶";
         this.lb_Desplegar3.Font = new System.Drawing.Font("Segoe UI Variable Display", 10F, System.Drawing.FontStyle.Bold);
         this.lb_Desplegar3.ForeColor = System.Drawing.ColorTranslator.FromHtml("#1b2f45");
-        this.lb_Desplegar2.AutoSize = true;
+        this.lb_Desplegar3.AutoSize = true;
         this.lb_Desplegar3.Location = new System.Drawing.Point(186, 2);
         //
         // panel_TituloReal2

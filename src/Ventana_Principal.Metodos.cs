@@ -227,10 +227,9 @@ public partial class Fr_Programa : Form
                         bool isUrlWrite = !string.IsNullOrEmpty(tb_Enlace.Text);
                         bool isTitleWrite = !string.IsNullOrEmpty(tb_Titulo.Text);
 
-                        // With the real title on, only the link is required; otherwise only the
-                        // title is checked here, and ComprobacionCamposTexto adds the link check
-                        // on the next edit.
-                        bt_Analizar.Enabled = isEnabled ? isUrlWrite : isTitleWrite;
+                        // With the real title on, only the link is required; otherwise both
+                        // fields, as in ComprobacionCamposTexto.
+                        bt_Analizar.Enabled = isEnabled ? isUrlWrite : isUrlWrite && isTitleWrite;
 
                         ModifyDownloadButton("Desactivar");
                         bt_Descargar.Enabled = false;
@@ -440,7 +439,10 @@ public partial class Fr_Programa : Form
     {
         ModifyDownloadButton("AnalizarTrabajando");
 
-        linkTitle = personalizeTitle = string.Empty;
+        linkTitle = personalizeTitle = premiumLink = string.Empty;
+        // Live flag and size are read again for each link, so nothing from the previous one is shown
+        isLiveLink = false;
+        linkFilesize = 0;
 
         DialogResult enlaceUnico = DialogResult.No;
 
@@ -527,7 +529,7 @@ public partial class Fr_Programa : Form
                 }
 
                 // Size is read only for non-live links whose format note is present and not
-                // Premium; otherwise linkFilesize keeps its previous value.
+                // Premium; otherwise linkFilesize stays 0 (unknown).
                 if (!string.IsNullOrEmpty(premiumLink) && !premiumLink.Contains("Premium", StringComparison.OrdinalIgnoreCase))
                 {
                     if (linkInformation.TryGetProperty("filesize_approx", out JsonElement filesizeApprox) && filesizeApprox.ValueKind == JsonValueKind.Number)
