@@ -48,7 +48,8 @@ public partial class Fr_Programa : Form
 
         richtb_Informacion2.Font = Datos.RobotoRegular12;
 
-        // The layout follows the option that decides gb_Formatos.Visible below; Visible itself reads false before the form is shown
+        // The layout follows the option that decides gb_Formatos.Visible below; Visible itself
+        // reads false before the form is shown.
         if (check_Convertir.Checked == false)
         {
             gb_Datos.Height = 245;

@@ -263,8 +263,9 @@ namespace YT_Downloader {
 
         // Método para actualizar una dependencia
         private async Task ComprobaryActualizar(string app, string dat, string hash) {
-            // A tool is downloaded when it is missing from the program's folder or when its file hash differs from the
-            // published hash. A matching hash skips it, even if the version shown differed.
+            // A tool is downloaded when it is missing from the program's folder or when its file
+            // hash differs from the published hash. A matching hash skips it, even if the version
+            // shown differed.
             if (!File.Exists(OperacionesIO.FileSource(app)) || Operaciones.ObtenerHashArchivo(OperacionesIO.FileSource(app)) != hash) {
                 await DescargarUpdate(dat, app);
             }
