@@ -61,7 +61,7 @@ namespace YT_Downloader
         }
 
         //-------------
-        /// <summary>Rellena los Labels con los datos de Informacion.cs</summary>
+        /// <summary>Rellena los Labels con los datos de Datos.cs</summary>
         //-------------
         private void ActualizarEtiquetas()
         {

@@ -5,14 +5,14 @@ namespace YT_Downloader
 {
     public partial class Fr_Informar : Form
     {
-        private readonly string session_id;
+        private readonly string sessionID;
 
         private readonly Dictionary<string, string> diccionarioInformar = Operaciones
                 .SolicitarDiccionario(Datos.Diccionario, "Informar");
 
         public Fr_Informar(string sessionID)
         {
-            session_id = sessionID;
+            this.sessionID = sessionID;
             InitializeComponent();
             DoubleBuffered = true;
             StartPosition = FormStartPosition.CenterParent;
@@ -168,7 +168,7 @@ namespace YT_Downloader
                 {
                     new KeyValuePair<string, string>("apptoken", Datos.token),
                     new KeyValuePair<string, string>("operation", "enviarInforme"),
-                    new KeyValuePair<string, string>("session_id", session_id),
+                    new KeyValuePair<string, string>("session_id", sessionID),
                     new KeyValuePair<string, string>("type", indexTipoError.ToString()),
                     new KeyValuePair<string, string>("link", enlace),
                     new KeyValuePair<string, string>("compatible", compatible),

@@ -277,7 +277,7 @@ namespace YT_Downloader
             dictionaryGroupBoxes = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "GroupBox");
                 
             // Recorremos todos los elementos para aplicarles los distintos idiomas
-           Dictionary<object, string> keyValuePairs = new ()
+           Dictionary<object, string> controlesIdioma = new ()
            {
                { archivoMenuItem, "archivoMenuItem" },
                { opcionesMenuItem, "opcionesMenuItem" },
@@ -337,36 +337,36 @@ namespace YT_Downloader
            
            // The switch picks the dictionary by the runtime type of the control. A control whose
            // type matches none of the cases is skipped without any change.
-           foreach (KeyValuePair<object, string> keyValuePair in keyValuePairs)
+           foreach (KeyValuePair<object, string> entrada in controlesIdioma)
            {
-               switch (keyValuePair.Key)
+               switch (entrada.Key)
                {
                    case ToolStripMenuItem item:
-                       if (dictionaryMenuItems.TryGetValue(keyValuePair.Value, out string? menuItemText))
+                       if (dictionaryMenuItems.TryGetValue(entrada.Value, out string? menuItemText))
                        {
                            item.Text = menuItemText;
                        }
                        break;
                    case Button button:
-                       if (dictionaryButtons.TryGetValue(keyValuePair.Value, out string? buttonText))
+                       if (dictionaryButtons.TryGetValue(entrada.Value, out string? buttonText))
                        {
                            button.Text = buttonText;
                        }
                        break;
                    case Label label:
-                       if (dictionaryLabels.TryGetValue(keyValuePair.Value, out string? labelText))
+                       if (dictionaryLabels.TryGetValue(entrada.Value, out string? labelText))
                        {
                            label.Text = labelText;
                        }
                        break;
                    case CheckBox checkBox:
-                       if (dictionaryCheckBoxes.TryGetValue(keyValuePair.Value, out string? checkBoxText))
+                       if (dictionaryCheckBoxes.TryGetValue(entrada.Value, out string? checkBoxText))
                        {
                            checkBox.Text = checkBoxText;
                        }
                        break;
                    case GroupBox groupBox:
-                       if (dictionaryGroupBoxes.TryGetValue(keyValuePair.Value, out string? groupBoxText))
+                       if (dictionaryGroupBoxes.TryGetValue(entrada.Value, out string? groupBoxText))
                        {
                            groupBox.Text = groupBoxText;
                        }

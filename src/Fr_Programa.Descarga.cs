@@ -575,20 +575,20 @@ namespace YT_Downloader
             // The icon is found by whether the item name contains an engine key. The key,
             // lowercased with "icon" added, for example "filmAffinity" to "filmaffinityicon", is
             // the value MenuQuicksearchButtonsSetup looks up with case-insensitive matching.
-            var ret = imagenes.FirstOrDefault(i => nombre.Contains(i.Key));
+            var buscador = imagenes.FirstOrDefault(i => nombre.Contains(i.Key));
             switch (boton)
             {
                 case 0:
-                    bt_ButtonSearch1.BackgroundImage = ret.Value;
-                    options.ImageButton1 = ret.Key.ToLower() + "icon";
+                    bt_ButtonSearch1.BackgroundImage = buscador.Value;
+                    options.ImageButton1 = buscador.Key.ToLower() + "icon";
                     break;
                 case 1:
-                    bt_ButtonSearch2.BackgroundImage = ret.Value;
-                    options.ImageButton2 = ret.Key.ToLower() + "icon";
+                    bt_ButtonSearch2.BackgroundImage = buscador.Value;
+                    options.ImageButton2 = buscador.Key.ToLower() + "icon";
                     break;
                 case 2:
-                    bt_ButtonSearch3.BackgroundImage = ret.Value;
-                    options.ImageButton3 = ret.Key.ToLower() + "icon";
+                    bt_ButtonSearch3.BackgroundImage = buscador.Value;
+                    options.ImageButton3 = buscador.Key.ToLower() + "icon";
                     break;
             }
             OperacionesIO.GuardarArchivoAjustes(options);

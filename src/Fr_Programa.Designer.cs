@@ -121,7 +121,7 @@ public partial class Fr_Programa : Form
         this.bt_Descargar = new Estilos.BotonRedondeado();
         this.gb_Informacion = new System.Windows.Forms.GroupBox();
         this.pb_LogotipoStreaming = new System.Windows.Forms.PictureBox();
-        this.richtb_Informacion2 = new System.Windows.Forms.RichTextBox();
+        this.richtb_Informacion = new System.Windows.Forms.RichTextBox();
         this.gb_Estado = new System.Windows.Forms.GroupBox();
         this.lb_Estado = new System.Windows.Forms.Label();
         this.gb_Progreso = new System.Windows.Forms.Panel();
@@ -1101,7 +1101,7 @@ public partial class Fr_Programa : Form
         this.gb_Informacion.Size = new System.Drawing.Size(680, 250);
         this.gb_Informacion.Location = new System.Drawing.Point(10, 550);
         this.gb_Informacion.Controls.Add(this.pb_LogotipoStreaming);
-        this.gb_Informacion.Controls.Add(this.richtb_Informacion2);
+        this.gb_Informacion.Controls.Add(this.richtb_Informacion);
         //
         // pb_LogotipoStreaming
         //
@@ -1114,18 +1114,18 @@ public partial class Fr_Programa : Form
         this.pb_LogotipoStreaming.Location = new System.Drawing.Point(530, 52);
         this.pb_LogotipoStreaming.Visible = false;
         //
-        // richtb_Informacion2
+        // richtb_Informacion
         //
-        this.richtb_Informacion2.Name = "richtb_Informacion2";
-        this.richtb_Informacion2.Font = new System.Drawing.Font("Segoe UI Variable Display", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
+        this.richtb_Informacion.Name = "richtb_Informacion";
+        this.richtb_Informacion.Font = new System.Drawing.Font("Segoe UI Variable Display", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
             ((byte) (0)));
-        this.richtb_Informacion2.BackColor = System.Drawing.ColorTranslator.FromHtml("#99b4d1");
-        this.richtb_Informacion2.BorderStyle = System.Windows.Forms.BorderStyle.None;
-        this.richtb_Informacion2.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-        this.richtb_Informacion2.DetectUrls = false;
-        this.richtb_Informacion2.ReadOnly = true;
-        this.richtb_Informacion2.Size = new System.Drawing.Size(620, 163);
-        this.richtb_Informacion2.Location = new System.Drawing.Point(30, 52);
+        this.richtb_Informacion.BackColor = System.Drawing.ColorTranslator.FromHtml("#99b4d1");
+        this.richtb_Informacion.BorderStyle = System.Windows.Forms.BorderStyle.None;
+        this.richtb_Informacion.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+        this.richtb_Informacion.DetectUrls = false;
+        this.richtb_Informacion.ReadOnly = true;
+        this.richtb_Informacion.Size = new System.Drawing.Size(620, 163);
+        this.richtb_Informacion.Location = new System.Drawing.Point(30, 52);
         // 
         // gb_Estado
         //

@@ -46,7 +46,7 @@ public partial class Fr_Programa : Form
         bt_Analizar.Font =
         bt_Descargar.Font = font_Button;
 
-        richtb_Informacion2.Font = Datos.RobotoRegular12;
+        richtb_Informacion.Font = Datos.RobotoRegular12;
 
         // The layout follows the option that decides gb_Formatos.Visible below; Visible itself
         // reads false before the form is shown.
@@ -67,10 +67,10 @@ public partial class Fr_Programa : Form
             tb_Enlace.Top = 128;
         }
 
-        richtb_Informacion2.Enter += (s, e) => { ActiveControl = null; };
-        richtb_Informacion2.KeyDown += (s, e) => { e.SuppressKeyPress = true; };
+        richtb_Informacion.Enter += (s, e) => { ActiveControl = null; };
+        richtb_Informacion.KeyDown += (s, e) => { e.SuppressKeyPress = true; };
 
-        richtb_Informacion2.Cursor = Cursors.Arrow;
+        richtb_Informacion.Cursor = Cursors.Arrow;
         gb_Formatos.Visible = check_Convertir.Checked;
         bt_Analizar.Size = new Size(140, 44);
         bt_Descargar.Size = new Size(140, 44);

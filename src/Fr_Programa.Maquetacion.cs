@@ -861,7 +861,7 @@ namespace YT_Downloader
             // goes at 550+250+10 = 810.
             gb_Informacion.Location = new Point(10, 550);
             gb_Informacion.Controls.Add(pb_LogotipoStreaming);
-            gb_Informacion.Controls.Add(richtb_Informacion2);
+            gb_Informacion.Controls.Add(richtb_Informacion);
 
             pb_LogotipoStreaming.Name = "pb_LogotipoStreaming";
             pb_LogotipoStreaming.Image = Properties.Resources.logoblank;
@@ -874,18 +874,18 @@ namespace YT_Downloader
             // blank image.
             pb_LogotipoStreaming.Visible = false;
 
-            richtb_Informacion2.Name = "richtb_Informacion2";
-            richtb_Informacion2.Font = new Font("Segoe UI Variable Display", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            richtb_Informacion2.BackColor = ColorTranslator.FromHtml("#99b4d1");
-            richtb_Informacion2.BorderStyle = BorderStyle.None;
+            richtb_Informacion.Name = "richtb_Informacion";
+            richtb_Informacion.Font = new Font("Segoe UI Variable Display", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            richtb_Informacion.BackColor = ColorTranslator.FromHtml("#99b4d1");
+            richtb_Informacion.BorderStyle = BorderStyle.None;
             // With no scroll bars, text beyond the 163 px height is clipped rather than
             // scrollable.
-            richtb_Informacion2.ScrollBars = RichTextBoxScrollBars.None;
+            richtb_Informacion.ScrollBars = RichTextBoxScrollBars.None;
             // URL detection is off, so links in the details are not turned into clickable text.
-            richtb_Informacion2.DetectUrls = false;
-            richtb_Informacion2.ReadOnly = true;
-            richtb_Informacion2.Size = new Size(620, 163);
-            richtb_Informacion2.Location = new Point(30, 52);
+            richtb_Informacion.DetectUrls = false;
+            richtb_Informacion.ReadOnly = true;
+            richtb_Informacion.Size = new Size(620, 163);
+            richtb_Informacion.Location = new Point(30, 52);
 
             gb_Estado.Name = "gb_Estado";
             gb_Estado.Text = "ESTADO";

@@ -196,7 +196,7 @@ namespace YT_Downloader
         private BotonRedondeado bt_Analizar;
         private BotonRedondeado bt_Descargar;
         private GroupBox gb_Informacion;
-        private RichTextBox richtb_Informacion2;
+        private RichTextBox richtb_Informacion;
         private PictureBox pb_LogotipoStreaming;
         private GroupBox gb_Estado;
         private Label lb_Estado;

@@ -38,7 +38,7 @@ namespace YT_Downloader
         /// </summary>
         private readonly Dictionary<string, string> diccionarioUpdateApp = Operaciones.SolicitarDiccionario(Datos.Diccionario, "UpdateApp");
 
-        public bool aceptado { get; private set; } = false; //Indica si ya se tiene la última versión
+        public bool Aceptado { get; private set; } = false; //Indica si ya se tiene la última versión
         private readonly string version;
 
         public Fr_UpdateApp(string version)
@@ -70,7 +70,7 @@ namespace YT_Downloader
 
         private void UltimaVersion() //Última Versión disponible
         {
-            aceptado = true;
+            Aceptado = true;
             lb_Estado.Text = diccionarioUpdateApp["lb_Estado2"];
             panel_Versiones.Visible = false;
             bt_Actualizar.Text = diccionarioUpdateApp["bt_Actualizar2"];
@@ -85,7 +85,7 @@ namespace YT_Downloader
         private void Actualizar(object sender, EventArgs e)
         {
             // When already current, the same button only closes the dialog.
-            if (aceptado) Close();
+            if (Aceptado) Close();
             else Operaciones.ActualizarYTUpdater();
         }
     }

@@ -82,7 +82,7 @@ namespace YT_Downloader {
 
         // Método para crear estilos
         private void CrearEstilo() {
-            PanelBordeRedondo bordepnl1 = new(null, 0.0F) {
+            PanelBordeRedondo panelBorde = new(null, 0.0F) {
                 Size = new Size(483, 150),
                 Location = new Point(18, 90),
                 BackColor = Color.Transparent,
@@ -90,7 +90,7 @@ namespace YT_Downloader {
 
             // The rounded-border panel is added before the client size is fixed; its size and
             // position are absolute.
-            Controls.Add(bordepnl1);
+            Controls.Add(panelBorde);
 
             // Dimensiones iniciales
             ClientSize = new Size(520, 317);
@@ -181,14 +181,14 @@ namespace YT_Downloader {
                          Datos.Versiones[2] != Operaciones.DevolverVersionDependencia(Datos.ytdlpApp) ||
                          Datos.Versiones[3] != Operaciones.DevolverVersionFfmpeg();
 
-            MostrarInfoDependendencia(Datos.ytUpdaterApp, rich_UpdateUpd, rich_ArchivoUpd, rich_VersionUpd, rich_DisponibleUpd, Datos.Versiones[1]);
-            MostrarInfoDependendencia(Datos.ytdlpApp, rich_UpdateYtdlp, rich_ArchivoYtdlp, rich_VersionYtdlp, rich_DisponibleYtdlp, Datos.Versiones[2]);
-            MostrarInfoDependendencia(Datos.ffmpegApp, rich_UpdateFfmpeg, rich_ArchivoFfmpeg, rich_VersionFfmpeg, rich_DisponibleFfmpeg, Datos.Versiones[3]);
+            MostrarInfoDependencia(Datos.ytUpdaterApp, rich_UpdateUpd, rich_ArchivoUpd, rich_VersionUpd, rich_DisponibleUpd, Datos.Versiones[1]);
+            MostrarInfoDependencia(Datos.ytdlpApp, rich_UpdateYtdlp, rich_ArchivoYtdlp, rich_VersionYtdlp, rich_DisponibleYtdlp, Datos.Versiones[2]);
+            MostrarInfoDependencia(Datos.ffmpegApp, rich_UpdateFfmpeg, rich_ArchivoFfmpeg, rich_VersionFfmpeg, rich_DisponibleFfmpeg, Datos.Versiones[3]);
             lb_Informacion.Text = needUpdate ? diccionarioUpdateDep["Actualizaciones"] : diccionarioUpdateDep["AlDia"];
         }
 
         // Método para mostrar las actualizaciones disponibles
-        private void MostrarInfoDependendencia(string app, RichTextBox richUpdate, RichTextBox richArchivo, RichTextBox richVersion, RichTextBox richDisponible, string version) {
+        private void MostrarInfoDependencia(string app, RichTextBox richUpdate, RichTextBox richArchivo, RichTextBox richVersion, RichTextBox richDisponible, string version) {
             // update is a shared field that is overwritten for each tool. It is only meaningful
             // inside the call that set it. ffmpeg's version comes from its own function rather
             // than from DevolverVersionDependencia.

@@ -82,8 +82,8 @@ namespace YT_Downloader
         //Consulta de versiones
         public static async Task<List<string>> SolicitarVersiones()
         {
-            var respuesta = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
-            var desconocida = respuesta["Desconocida"];
+            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
+            var desconocida = textos["Desconocida"];
             // The four slots are, in order, app, updater, yt-dlp and ffmpeg versions, and each
             // keeps the "unknown" text if the service omits it.
             List<string> versiones = [desconocida, desconocida, desconocida, desconocida];
@@ -139,8 +139,8 @@ namespace YT_Downloader
         //Consulta de BDHash
         public static async Task<List<string>> ConsultarBDHash(string filename)
         {
-            var respuesta = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
-            var desconocida = respuesta["Desconocida"];
+            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
+            var desconocida = textos["Desconocida"];
             // Slots are link, hash and signature; the signature defaults to an empty string rather
             // than the "unknown" text.
             List<string> datos = [desconocida, desconocida, string.Empty];

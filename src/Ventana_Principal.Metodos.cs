@@ -118,7 +118,7 @@ public partial class Fr_Programa : Form
                 // The server value is prefixed with "v" so it can be compared with appVersion,
                 // which carries that prefix; an empty value gives a placeholder that never equals
                 // appVersion.
-                versionDetector = !string.IsNullOrEmpty(appVersionFromServer) ? "v" + appVersionFromServer : "Deconocida";
+                versionDetector = !string.IsNullOrEmpty(appVersionFromServer) ? "v" + appVersionFromServer : "Desconocida";
 
                 // Update the UI if needed
                 BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
@@ -131,9 +131,9 @@ public partial class Fr_Programa : Form
                         {
                             Fr_UpdateApp updateApp = new(appVersionFromServer);
                             updateApp.ShowDialog();
-                            // ActualizarYTUpdater runs only when the dialog ends with aceptado
+                            // ActualizarYTUpdater runs only when the dialog ends with Aceptado
                             // false.
-                            if (!updateApp.aceptado)
+                            if (!updateApp.Aceptado)
                             {
                                 ActualizarYTUpdater();
                             }
@@ -189,7 +189,7 @@ public partial class Fr_Programa : Form
         tb_Titulo.Clear();
         tb_Enlace.Clear();
 
-        richtb_Informacion2.Clear();
+        richtb_Informacion.Clear();
         pb_LogotipoStreaming.Visible = false;
         pb_LogotipoStreaming.Image = Properties.Resources.logoblank; // Logotipo Blanco
     }
@@ -516,16 +516,16 @@ public partial class Fr_Programa : Form
             personalizeTitle = NormalizarTitulo(tb_Titulo.Text);
 
 
-            if (linkInformation.TryGetProperty("is_live", out JsonElement Live))
+            if (linkInformation.TryGetProperty("is_live", out JsonElement enDirecto))
             {
-                isLiveLink = Live.ValueKind != JsonValueKind.Null && Live.GetBoolean();
+                isLiveLink = enDirecto.ValueKind != JsonValueKind.Null && enDirecto.GetBoolean();
             }
 
             if (!isLiveLink)
             {
-                if (linkInformation.TryGetProperty("format_note", out JsonElement Premium))
+                if (linkInformation.TryGetProperty("format_note", out JsonElement notaFormato))
                 {
-                    premiumLink = Premium.GetString() ?? string.Empty;
+                    premiumLink = notaFormato.GetString() ?? string.Empty;
                 }
 
                 // Size is read only for non-live links whose format note is present and not
@@ -565,14 +565,14 @@ public partial class Fr_Programa : Form
 
     private void MostrarDatosLista(string totalVideos)
     {
-        richtb_Informacion2.Clear();
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
-        InsertarTextoRich(richtb_Informacion2, "YouTube\n\n", 1);
+        richtb_Informacion.Clear();
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
+        InsertarTextoRich(richtb_Informacion, "YouTube\n\n", 1);
 
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTotalVideo")}: ", 0);
-        InsertarTextoRich(richtb_Informacion2, $"{totalVideos}\n\n{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceAtencion")}:\n", 1);
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTotalVideo")}: ", 0);
+        InsertarTextoRich(richtb_Informacion, $"{totalVideos}\n\n{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceAtencion")}:\n", 1);
 
-        InsertarTextoRich(richtb_Informacion2, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceLista") ?? string.Empty, 0);
+        InsertarTextoRich(richtb_Informacion, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceLista") ?? string.Empty, 0);
     }
 
     private void MostrarDatosVideo(string fuente, string resultado, bool streaming)
@@ -583,35 +583,35 @@ public partial class Fr_Programa : Form
         pb_LogotipoStreaming.Enabled = pb_LogotipoStreaming.Image != Properties.Resources.logoblank;
         pb_LogotipoStreaming.Visible = pb_LogotipoStreaming.Image != Properties.Resources.logoblank;
 
-        richtb_Informacion2.Clear();
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
-        InsertarTextoRich(richtb_Informacion2, $"{fuente}\n", 1);
+        richtb_Informacion.Clear();
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
+        InsertarTextoRich(richtb_Informacion, $"{fuente}\n", 1);
 
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTamano")}: ", 0);
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTamano")}: ", 0);
 
         // A size of 0 means unknown and shows the localized placeholder.
         if (linkFilesize > 0)
         {
-            InsertarTextoRich(richtb_Informacion2, $"{linkFilesize} mb\n\n", 1);
+            InsertarTextoRich(richtb_Informacion, $"{linkFilesize} mb\n\n", 1);
         }
         else
-            InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTamanoDesconocido")}\n\n", 1);
+            InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTamanoDesconocido")}\n\n", 1);
 
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTituloVideo")}:\n", 0);
-        InsertarTextoRich(richtb_Informacion2, $"{resultado}\n\n", 1);
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceTituloVideo")}:\n", 0);
+        InsertarTextoRich(richtb_Informacion, $"{resultado}\n\n", 1);
 
         if (streaming)
         {
-            InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceAtencion")}:\n", 1);
-            InsertarTextoRich(richtb_Informacion2, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceStreaming") ?? string.Empty, 0);
+            InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceAtencion")}:\n", 1);
+            InsertarTextoRich(richtb_Informacion, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceStreaming") ?? string.Empty, 0);
         }
     }
 
     private void MostrarErrorEnlace(string pagina)
     {
-        richtb_Informacion2.Clear();
-        InsertarTextoRich(richtb_Informacion2, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
-        InsertarTextoRich(richtb_Informacion2, $"{pagina}\n\n", 1);
-        InsertarTextoRich(richtb_Informacion2, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceSinCompatibilidad") ?? string.Empty, 0);
+        richtb_Informacion.Clear();
+        InsertarTextoRich(richtb_Informacion, $"{SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceFuente")}: ", 0);
+        InsertarTextoRich(richtb_Informacion, $"{pagina}\n\n", 1);
+        InsertarTextoRich(richtb_Informacion, SolicitarValorDiccionario(dictionaryMain, "DatosEnlaceSinCompatibilidad") ?? string.Empty, 0);
     }
 }

@@ -17,7 +17,7 @@ public class DescargaTests : Entorno
         });
     }
 
-    private static string Informacion(Fr_Programa programa) => Ui.Ejecutar(() => Campo<RichTextBox>(programa, "richtb_Informacion2").Text);
+    private static string Informacion(Fr_Programa programa) => Ui.Ejecutar(() => Campo<RichTextBox>(programa, "richtb_Informacion").Text);
 
     private static string Estado(Fr_Programa programa) => Ui.Ejecutar(() => Campo<Label>(programa, "lb_Estado").Text);
 

@@ -91,7 +91,7 @@ public class VentanasTests : Entorno
     {
         Fr_Programa programa = AbrirPrograma();
         Fr_UpdateApp ventana = Abrir<Fr_UpdateApp>(programa, "buscarActualizacionesMenuItem");
-        Assert.True(ventana.aceptado);
+        Assert.True(ventana.Aceptado);
         Assert.Equal("Ya tienes la última versión.", Ui.Ejecutar(() => Campo<Label>(ventana, "lb_Estado").Text));
         Ui.Ejecutar(Campo<Button>(ventana, "bt_Actualizar").PerformClick);
         Ui.Esperar(() => ventana.IsDisposed || !ventana.Visible);
