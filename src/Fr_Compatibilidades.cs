@@ -23,7 +23,7 @@ namespace YT_Downloader
         /// <summary>
         /// Diccionario que contiene los textos del archivo de idiomas.
         /// </summary>
-        private readonly Dictionary<string, string> diccionarioCompatibilidades = Operaciones.SolicitarDiccionario(Datos.Diccionario, "Compatibilidades")!;
+        private readonly Dictionary<string, string> diccionarioCompatibilidades = Operaciones.SolicitarDiccionario(Datos.Diccionario, "Compatibilidades");
         /// <summary>
         /// Fecha de la última revisión de compatibilidades.
         /// </summary>
@@ -116,7 +116,7 @@ namespace YT_Downloader
 
             try
             {
-                using JsonDocument jsonDocument = await OperacionesAPI.ConsultarDatosSinError(content)!;
+                using JsonDocument jsonDocument = await OperacionesAPI.ConsultarDatosSinError(content);
 
                 // A null string becomes a one-item placeholder list. A missing property or any
                 // failure in the request throws, and the handler below leaves every list as it was

@@ -26,10 +26,8 @@ namespace YT_Downloader
             }
             else if (mensaje.Length < 100) // Mostramos notificación en la parte inferior de la aplicación
             {
-                // Obtenemos la fecha actual del sistema para añadir la hora al mensaje de estado
-                date = DateTime.Now;
                 // Escribimos el estado con la hora en la que se produce el aviso
-                lb_Estado.Text = $@"{date:HH:mm:ss}: {mensaje}";
+                lb_Estado.Text = $@"{DateTime.Now:HH:mm:ss}: {mensaje}";
             }
             else
             {
@@ -270,11 +268,11 @@ namespace YT_Downloader
             // dictionaryMain has to be refreshed here as well, because ModifyDownloadButton and
             // SelectDestinationFolder read their text from it.
             dictionaryMain = Operaciones.DevolverDiccionarioMain();
-            dictionaryMenuItems = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "MenuStrip");
-            dictionaryButtons = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "Button");
-            dictionaryLabels = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "Label");
-            dictionaryCheckBoxes = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "CheckBox");
-            dictionaryGroupBoxes = Operaciones.SolicitarDiccionario(Datos.Diccionario.GetProperty("Main"), "GroupBox");
+            dictionaryMenuItems = Operaciones.SolicitarDiccionario(dictionaryMain, "MenuStrip");
+            dictionaryButtons = Operaciones.SolicitarDiccionario(dictionaryMain, "Button");
+            dictionaryLabels = Operaciones.SolicitarDiccionario(dictionaryMain, "Label");
+            dictionaryCheckBoxes = Operaciones.SolicitarDiccionario(dictionaryMain, "CheckBox");
+            dictionaryGroupBoxes = Operaciones.SolicitarDiccionario(dictionaryMain, "GroupBox");
                 
             // Recorremos todos los elementos para aplicarles los distintos idiomas
            Dictionary<object, string> controlesIdioma = new ()

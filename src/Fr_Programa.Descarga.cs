@@ -663,10 +663,9 @@ namespace YT_Downloader
                     AplicarIdioma();
                     return;
                 }
-                JsonElement RootTest = newDoc.RootElement;
                 // A dictionary file from a different app version is deleted and downloaded again,
                 // then parsed again.
-                if (RootTest.GetProperty("version").GetString() != Datos.appVersion)
+                if (newDoc.RootElement.GetProperty("version").GetString() != Datos.appVersion)
                 {
                     // Descartar lectura previa y actualizar diccionario
                     newDoc.Dispose();
@@ -683,10 +682,9 @@ namespace YT_Downloader
                 // El documento lo mantiene Datos.DiccionarioDoc; se libera el anterior.
                 Datos.DiccionarioDoc?.Dispose();
                 Datos.DiccionarioDoc = newDoc;
-                JsonElement root = newDoc.RootElement;
                 // GetProperty throws if the language code is missing, and the catch below then
                 // falls back to the base dictionary.
-                Datos.Diccionario = root.GetProperty(options.Language);
+                Datos.Diccionario = newDoc.RootElement.GetProperty(options.Language);
             }
             catch (Exception ex)
             {
@@ -733,11 +731,11 @@ namespace YT_Downloader
             try
             {
                 // Comando para abrir la carpeta de descargas en el explorador de archivos
-                _ = Process.Start("explorer.exe", options.DownloadFolder);
+                Process.Start("explorer.exe", options.DownloadFolder);
             }
             catch (Exception)
             {
-                _ = MessageBox.Show(Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorAbrirCarpetaDownload").Replace("{Datos.carpetaDownloads}", options.DownloadFolder), Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorAplicacion"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorAbrirCarpetaDownload").Replace("{Datos.carpetaDownloads}", options.DownloadFolder), Operaciones.SolicitarValorDiccionario(dictionaryMain, "ErrorAplicacion"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -17,20 +17,15 @@ public partial class Fr_Programa : Form
 
         GroupBox[] group_list = [gb_Datos, gb_Formatos, gb_Opciones];
 
-        Font font_GroupBoxInformation = gb_Informacion.Font = gb_Estado.Font = Datos.SegoeUIBold14;
+        gb_Informacion.Font = gb_Estado.Font = Datos.SegoeUIBold14;
 
         foreach (GroupBox group in group_list)
-            group.Font = font_GroupBoxInformation;
+            group.Font = Datos.SegoeUIBold14;
 
-        Font font_Labels = Datos.RobotoCondensedBold9;
-
-        lb_Titulo.Font = lb_Enlace.Font = font_Labels;
-
-        Font fontRadios_Checks = Datos.RobotoCondensedBold9;
+        lb_Titulo.Font = lb_Enlace.Font = Datos.RobotoCondensedBold9;
 
         tb_Titulo.Font = tb_Enlace.Font = Datos.RobotoCondensedRegular10;
         lb_Estado.Font = Datos.SegoeUIRegular12;
-        Font font_Button = Datos.RobotoCondensedBold9;
 
         radio_MP4.Font =
         radio_MP3.Font =
@@ -41,10 +36,10 @@ public partial class Fr_Programa : Form
         check_TituloReal.Font =
         check_Sencillo.Font =
         check_Carpeta.Font =
-            fontRadios_Checks;
+            Datos.RobotoCondensedBold9;
 
         bt_Analizar.Font =
-        bt_Descargar.Font = font_Button;
+        bt_Descargar.Font = Datos.RobotoCondensedBold9;
 
         richtb_Informacion.Font = Datos.RobotoRegular12;
 

@@ -22,7 +22,6 @@ namespace YT_Downloader
         string link = string.Empty;
         string sessionID = string.Empty;
         string versionDetector = string.Empty;
-        DateTime date;
         /// <summary>
         /// new() gives a default JsonElement with ValueKind Undefined. Reading properties from it
         /// throws until real data is assigned.

@@ -47,8 +47,7 @@ namespace YT_Downloader
                 var jsonResponse = await respuesta.Content.ReadAsStringAsync().ConfigureAwait(false);
                 // ParsearJsonSeguro may return null, and that null is passed back to the caller as
                 // is.
-                var json = Operaciones.ParsearJsonSeguro(jsonResponse);
-                return json;
+                return Operaciones.ParsearJsonSeguro(jsonResponse);
             }
             catch (Exception ex)
             {
@@ -82,17 +81,15 @@ namespace YT_Downloader
         //Consulta de versiones
         public static async Task<List<string>> SolicitarVersiones()
         {
-            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
+            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario, "OperacionesAPI");
             var desconocida = textos["Desconocida"];
             // The four slots are, in order, app, updater, yt-dlp and ffmpeg versions, and each
             // keeps the "unknown" text if the service omits it.
             List<string> versiones = [desconocida, desconocida, desconocida, desconocida];
 
-            using HttpClient cliente = new HttpClient();
-            cliente.Timeout = TimeSpan.FromSeconds(30);
             var json = await ConsultarDatos(new FormUrlEncodedContent(
             [
-                new KeyValuePair<string, string>("apptoken", Datos.token!),
+                new KeyValuePair<string, string>("apptoken", Datos.token),
                     new KeyValuePair<string, string>("operation", "version")
             ]));
             if (json != null)
@@ -139,7 +136,7 @@ namespace YT_Downloader
         //Consulta de BDHash
         public static async Task<List<string>> ConsultarBDHash(string filename)
         {
-            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario!, "OperacionesAPI");
+            var textos = Operaciones.SolicitarDiccionario(Datos.Diccionario, "OperacionesAPI");
             var desconocida = textos["Desconocida"];
             // Slots are link, hash and signature; the signature defaults to an empty string rather
             // than the "unknown" text.
@@ -147,7 +144,7 @@ namespace YT_Downloader
 
             var json = await ConsultarDatos(new FormUrlEncodedContent(
                 [
-                    new KeyValuePair<string, string>("apptoken", Datos.token!),
+                    new KeyValuePair<string, string>("apptoken", Datos.token),
                     new KeyValuePair<string, string>("operation", "hash"),
                     new KeyValuePair<string, string>("archivo", filename)
                 ]));

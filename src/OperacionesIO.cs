@@ -12,7 +12,6 @@ namespace YT_Downloader
             var version = Environment.OSVersion.Version;
             int major = version.Major;
             int minor = version.Minor;
-            int build = version.Build;
 
             // Windows 11 also reports major version 10, so both pass this check.
             switch (major)
@@ -42,7 +41,7 @@ namespace YT_Downloader
             {
                 // The settings file is always resolved against the executable folder, not the
                 // working directory.
-                string configFile = FileSource(Datos.configFile!);
+                string configFile = FileSource(Datos.configFile);
                 string jsonString = JsonSerializer.Serialize(opciones, Datos.opcionesJson);
                 File.WriteAllText(configFile, jsonString);
             }
@@ -55,7 +54,7 @@ namespace YT_Downloader
         //Funcion de carga del archivo de ajustes
         public static Opciones CargarArchivoAjustes()
         {
-            string configFile = FileSource(Datos.configFile!);
+            string configFile = FileSource(Datos.configFile);
             Opciones loadedOptions = new();
 
             // A missing or empty file keeps the default Opciones without reporting an error.
