@@ -77,7 +77,8 @@ namespace YT_Downloader
                 Formato = DevolverExtensionChecked().TrimStart('.').ToUpperInvariant(),
                 Tamano = exito && !videoList ? new FileInfo(fileSaveName).Length : 0,
                 Exito = exito,
-                RutaArchivo = fileSaveName
+                // A list has no single file of its own; fileSaveName still names the last single video.
+                RutaArchivo = videoList ? string.Empty : fileSaveName
             });
             OperacionesIO.GuardarHistorial(historial);
         }

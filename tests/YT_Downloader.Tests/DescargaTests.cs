@@ -82,6 +82,11 @@ public class DescargaTests : Entorno
     public void UnaListaConTituloRealPreguntaMuestraElTotalYDescargaCadaVideoEnLaCarpetaDeLaLista()
     {
         Fr_Programa programa = AbrirPrograma();
+        // Antes, un vídeo suelto, cuyo archivo no debe quedar anotado en la fila de la lista
+        Analizar(programa, "Clip", Servidor.Url + "media/clip.webm");
+        Ui.Esperar(() => Campo<Button>(programa, "bt_Descargar").Enabled);
+        Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
+        Ui.Esperar(() => OperacionesIO.CargarHistorial().Count == 1, 120);
         Ui.Ejecutar(() => Campo<CheckBox>(programa, "check_TituloReal").Checked = true);
         Analizar(programa, string.Empty, Servidor.Url + "youtube/lista?v=1&list=PL1");
         Form pregunta = Ui.EsperarMensaje();
@@ -91,7 +96,7 @@ public class DescargaTests : Entorno
         Assert.Contains($"{Texto("DatosEnlaceTotalVideo")}: 2", Informacion(programa));
 
         Ui.Ejecutar(() => Campo<Button>(programa, "bt_Descargar").PerformClick());
-        Ui.Esperar(() => Estado(programa).EndsWith(Texto("DescargaExito")), 180);
+        Ui.Esperar(() => OperacionesIO.CargarHistorial().Count == 2, 180);
         string lista = Assert.Single(Directory.GetDirectories(Descargas, "Lista *"));
         Assert.Equal(["Clip dos.mp4", "Clip uno.mp4"], Directory.GetFiles(lista).Select(Path.GetFileName).OrderBy(n => n));
 
@@ -102,7 +107,9 @@ public class DescargaTests : Entorno
             Campo<Button>(programa, "bt_Descargar").PerformClick();
         });
         Ui.Esperar(() => Estado(programa).EndsWith(Texto("ArchivoNoDescargado")), 180);
-        Assert.Equal([(true, 0L), (false, 0L)], OperacionesIO.CargarHistorial().Select(r => (r.Exito, r.Tamano)));
+        List<RegistroHistorial> historial = OperacionesIO.CargarHistorial();
+        Assert.EndsWith("Clip.mp4", historial[0].RutaArchivo);
+        Assert.Equal([(true, 0L, ""), (false, 0L, "")], historial.Skip(1).Select(r => (r.Exito, r.Tamano, r.RutaArchivo)));
     }
 
     [Fact]
